@@ -1,0 +1,202 @@
+using System.Data.SqlClient;
+using ClassLibraryMD;
+
+namespace WELRENIX
+{
+    internal partial class SqlTableInstallDataInstaller : SqlTableInstallerBase
+    {
+        /// <summary>
+        /// Builds one script from the selects below, writes it through the text helper and runs it
+        /// against the configured database. The return value tells the caller whether the run
+        /// succeeded.
+        /// </summary>
+        public override bool Initial_SQLTableInstallData()
+        {
+            // A new instance is created on each call and used only to join the statements into a
+            // single script.
+            Data_WBZ60041_645413 operator2 = new Data_WBZ60041_645413();
+            // Many tables are queried twice, first with "top 100" and then in full, so the script
+            // returns both a sample and the whole table. The order here is the order in the built
+            // script. The "top 100" rows without a full select, such as CPB301, CPD101, CPD102 and
+            // CPD203, only ever return up to 100 rows from those tables. CPA007 and CPA008 are
+            // read in full before their "top 100" entries rather than after, so moving entries
+            // changes the order of results.
+            string[] sqls = new string[]
+            {
+                "select top 100 * from CPA018;",
+                "select * from CPA018;",
+                "select * from CPA007;",
+                "select * from CPA008;",
+                "select * from CPA014;",
+                "select top 100 * from CPA004;",
+                "select * from CPA004",
+                "select top 100 * from CPA005;",
+                "select * from CPA005;",
+                "select top 100 * from CPA006;",
+                "select * from CPA006;",
+                "select top 100 * from CPA007;",
+                "select top 100 * from CPA008;",
+                "select top 100 * from CPA009;",
+                "select * from CPA009;",
+                "select top 100 * from CPA010;",
+                "select * from CPA010;",
+                "select top 100 * from CPA011;",
+                "select * from CPA011;",
+                "select top 100 * from CPB201;",
+                "select * from CPB201;",
+                "select top 100 * from CPB202;",
+                "select * from CPB202;",
+                "select top 100 * from CPB203;",
+                "select * from CPB203;",
+                "select top 100 * from CPB204;",
+                "select * from CPB204;",
+                "select top 100 * from CPB205;",
+                "select * from CPB205;",
+                "select top 100 * from CPB206;",
+                "select * from CPB206;",
+                "select top 100 * from CPB301;",
+                "select top 100 * from CPB302;",
+                "select * from CPB302;",
+                "select top 100 * from CPB303;",
+                "select * from CPB303;",
+                "select top 100 * from CPB304;",
+                "select * from CPB304;",
+                "select * from CPB404;",
+                "select * from CPB405;",
+                "select top 100 * from CPB501;",
+                "select * from CPB501;",
+                "select top 100 * from CPC101;",
+                "select * from CPC101;",
+                "select top 100 * from CPC201;",
+                "select * from CPC201;",
+                "select top 100 * from CPC202;",
+                "select * from CPC202;",
+                "select top 100 * from CPC206;",
+                "select * from CPC206;",
+                "select top 100 * from CPC210;",
+                "select * from CPC210;",
+                "select top 100 * from CPC211;",
+                "select * from CPC211;",
+                "select top 100 * from CPC212;",
+                "select * from CPC212;",
+                "select top 100 * from CPC401;",
+                "select * from CPC401;",
+                "select top 100 * from CPC402;",
+                "select * from CPC402;",
+                "select top 100 * from CPC404;",
+                "select * from CPC404;",
+                "select * from CPC406;",
+                "select top 100 * from CPC407;",
+                "select * from CPC407;",
+                "select * from CPD002;",
+                "select * from CPD003;",
+                "select top 100 * from CPD101;",
+                "select top 100 * from CPD102;",
+                "select * from CPD201;",
+                "select top 100 * from CPD202;",
+                "select * from CPD202;",
+                "select top 100 * from CPD203;",
+                "select top 100 * from CPD204;",
+                "select * from CPD204;",
+                "select top 100 * from CPD205;",
+                "select * from CPD205;",
+                "select top 100 * from CPD206;",
+                "select * from CPD206;",
+                "select * from CPD207;",
+                "select top 100 * from CPD208;",
+                "select * from CPD208;",
+                "select top 100 * from CPD209;",
+                "select * from CPD209;",
+                "select top 100 * from CPD210;",
+                "select * from CPD210;",
+                "select top 100 * from CPD211;",
+                "select * from CPD211;",
+                "select top 100 * from CPD212;",
+                "select * from CPD212;",
+                "select top 100 * from CPD213;",
+                "select * from CPD213;",
+                "select top 100 * from CPD214;",
+                "select * from CPD214;",
+                "select top 100 * from CPD215;",
+                "select * from CPD215;",
+                "select top 100 * from CPD216;",
+                "select * from CPD216;",
+                "select top 100 * from CPD217;",
+                "select * from CPD217;",
+                "select top 100 * from CPD218;",
+                "select * from CPD218;",
+                "select top 100 * from CPD219;",
+                "select * from CPD219;",
+                "select top 100 * from CPD220;",
+                "select * from CPD220;",
+                "select top 100 * from CPD221;",
+                "select * from CPD221;",
+                "select top 100 * from CPD222;",
+                "select * from CPD222;",
+                "select top 100 * from CPD223;",
+                "select * from CPD223;",
+                "select top 100 * from CPD224;",
+                "select * from CPD224;",
+                "select top 100 * from CPD225;",
+                "select * from CPD225;",
+                "select top 100 * from CPD226;",
+                "select * from CPD226;",
+                "select top 100 * from CPD227;",
+                "select * from CPD227;",
+                "select top 100 * from CPD228;",
+                "select * from CPD228;",
+                "select top 100 * from CPD229;",
+                "select * from CPD229;",
+                "select top 100 * from CPD230;",
+                "select * from CPD230;",
+                "select top 100 * from CPD231;",
+                "select * from CPD231;",
+                "select top 100 * from CPD232;",
+                "select * from CPD232;",
+                "select top 100 * from CPD233;",
+                "select * from CPD233;",
+                "select top 100 * from CPD234;",
+                "select * from CPD234;",
+                "select top 100 * from CPD235;",
+                "select * from CPD235;",
+                "select top 100 * from CPD236;",
+                "select * from CPD236;",
+                "select top 100 * from CPD237;",
+                "select * from CPD237;",
+                "select * from CPD238;",
+                "select * from CPD239;",
+                "select * from CPD240;",
+                "select top 100 * from CPD241;",
+                "select * from CPD241;",
+                "select * from CPD242;",
+                "select * from CPD243;",
+                "select * from CPD244;",
+                "select * from CPD245;",
+                "select * from CPD246;",
+                "select * from CPD247;",
+                "select * from CPD248;",
+                "select * from CPD249;",
+                "select * from CPD250;",
+                "select * from CPD251;",
+                "select * from CPD252;",
+                "select * from CPD253;",
+                "select * from CPD254;",
+                "select * from CPD255;",
+                "select * from CPD256;",
+                "select * from CPF001;",
+                "select * from CPF002;",
+                "select * from CPF004;"
+            };
+            // The whole array becomes one script text, which is both written out and run below, so
+            // the written copy and the executed script come from the same string.
+            string textSQLScript = operator2.StringAppendSQLScript(sqls);
+            // The script text is handed to the text helper together with InstallDataScript before
+            // anything is run against the database, so the written copy exists even if the run
+            // that follows does not succeed.
+            TextWriter_Helper.TextWriterHelper_DynamicMethod(TextWriter_Helper.GetUnknownMethod(InstallDataScript, textSQLScript));
+            // The method reports success only when the run result is nonzero; a zero result,
+            // whatever the called method means by it, is reported as failure.
+            return this.Excute_TextScript_To_SQLScript(base.HelperDBinstance.ConnectionString, textSQLScript) != 0;
+        }
+    }
+}
