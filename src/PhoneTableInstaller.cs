@@ -38,7 +38,7 @@ namespace WELRENIX
 
             var script = string.Format(InstallDataScript, list);
             script = string.Format(script, SqlStr);
-            DbHelperSQL.ExecuteSql(string.Format(InstallDataScript, script));
+            DbHelperSQL.ExecuteSql(script);
 
             return DBUtility.DbHelperSQL.ExecuteSql(string.Format(SqlEV2_Proc_EnVersionControl, SqlStr), false) > 0;
 
