@@ -15,7 +15,7 @@ namespace WELRENIX
             "SqlTableInstaller", "SqlTableInstaller2"
         };
 
-        private static int Main(string[] args)
+        internal static int Main(string[] args)
         {
             if (args.Length == 0 || Array.IndexOf(Installers, args[0]) < 0)
             {
