@@ -12,7 +12,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void PlatformInstallCreatesEveryTableOnceInPhoneAndRunsSqlStrFirst()
+        public void PlatformInstallCreatesEveryTableOnceInPhone()
         {
             Assert.False(new HHIIOrTop_12_0().Initial_SQLTableInstallData("", null));
             Assert.Equal("321", StandIn.Rows("select count(*) from sqlite_master where type = 'table'", "phone"));
