@@ -1,6 +1,7 @@
 using System.Configuration;
 using System.Data.SqlClient;
 using DBUtility;
+using RalmevelTools;
 
 namespace WELRENIX
 {
@@ -16,7 +17,7 @@ namespace WELRENIX
         /// </summary>
         protected static Initial_SQLTableInstallData stcLoadDefaultInstallData()
         {
-            return new Initial_SQLTableInstallData();
+            return ObjectExtend.GetCustomerData();
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.IO;
 using System.Text;
 using DBUtility;
 using SqlServerStandIn;
+using WELRENIX;
 using Xunit;
 
 namespace Backend.Tests
@@ -39,7 +40,7 @@ namespace Backend.Tests
 
         public static void Exec(string sql, string database = null)
         {
-            DbHelperSQL.ExecuteSql(database == null ? sql : "use [" + database + "]\n" + sql);
+            DbHelperSQL.ExecuteSql(database == null ? sql : CommentManger.ConnSqlAndDbName(sql, database));
         }
 
         /// <summary>
@@ -48,7 +49,7 @@ namespace Backend.Tests
         public static string Rows(string sql, string database = null)
         {
             using (SqlConnection connection = new SqlConnection(DbHelperSQL.connectionString))
-            using (SqlCommand cmd = new SqlCommand(database == null ? sql : "use [" + database + "]\n" + sql, connection))
+            using (SqlCommand cmd = new SqlCommand(database == null ? sql : CommentManger.ConnSqlAndDbName(sql, database), connection))
             {
                 connection.Open();
                 using (SqlDataReader reader = cmd.ExecuteReader())
