@@ -1,4 +1,5 @@
 using System;
+using RalmevelTools;
 
 namespace WELRENIX
 {
@@ -39,7 +40,7 @@ namespace WELRENIX
             switch (installer)
             {
                 case HHIIOrTop_12_0 top when SqlStr == "UserLimit": return top.Initial_Belrator_UserLimitNew();
-                case HHIIOrTop_13_0 top: return top.Initial_SQLTableInstallData();
+                case HHIIOrTop_13_0 top: return top.Initial_SQLTableInstallData(SqlStr, ObjectExtend.GetCustomerData());
                 case HHIIOrTop_12_0 top: return top.Initial_SQLTableInstallData(SqlStr, null);
                 case ERPA8Top_98_3 erp: return erp.Initial_SQLTableInstallData(SqlStr, null);
                 case ERPV3IITop_98_3 erp: return erp.Initial_SQLTableInstallData(SqlStr, null);

@@ -35,6 +35,8 @@ namespace Backend.Tests
             Assert.Equal("True" + Environment.NewLine, Start("ERPV3IITop_98_3"));
             Assert.Equal("", StandIn.Rows("select ID from FinalV2Table"));
             Assert.Equal("False" + Environment.NewLine, Start("HHIIOrTop_12_9", "UserLimit"));
+            Assert.Equal("True" + Environment.NewLine, Start("HHIIOrTop_13_0", "create table mine (x int); insert into mine values (42);"));
+            Assert.Equal("42", StandIn.Rows("select x from mine"));
             Assert.StartsWith("False" + Environment.NewLine + "#0##0#", Start("SqlTableInstaller2", "select 1"));
         }
 
