@@ -23,10 +23,8 @@ namespace WELRENIX
             {
                 InstallData = new Initial_SQLTableInstallData();
             }
-            // ToCharArray makes Split break on each single '#' and each single '0' character, not
-            // on the whole "#0#" sequence. Each such character is a separator, so neighbouring
-            // separators produce empty pieces.
-            string[] Replaces = InstallDataScript.Split("#0#".ToCharArray());
+            // Split breaks on each whole "#0#" marker, so neighbouring markers produce empty pieces.
+            string[] Replaces = InstallDataScript.Split(new[] { "#0#" }, StringSplitOptions.None);
 
             // Only odd indices 3 to 207 are overwritten, so the split must give at least 208
             // pieces or an IndexOutOfRangeException is thrown. Even-index pieces and indices 1 and
@@ -135,8 +133,8 @@ namespace WELRENIX
             Replaces[205] = Initial_SQLView_TTG_STEP_DICT_DEF(InstallData);
             Replaces[207] = Initial_SQLView_TTG_STEP_INFO_DEF(InstallData);
 
-            // The pieces are joined with no separator, so the split characters themselves do not
-            // appear in the result.
+            // The pieces are joined with no separator, so the markers themselves do not appear in
+            // the result.
             StringBuilder sb = new StringBuilder();
             foreach (string s in Replaces)
             {
@@ -152,9 +150,7 @@ namespace WELRENIX
             // growing.
             InstallDataScript = InstallDataScript + strvalue;
             // Only the text added in this call is measured, not the whole InstallDataScript.
-            // Convert.ToInt16 throws an OverflowException when the length is above 32767, so a
-            // result of 40000 characters raises an exception instead of returning true.
-            return Convert.ToInt16(strvalue.Length) > sqlscriptbite;
+            return strvalue.Length > sqlscriptbite;
         }
         #endregion
     }
