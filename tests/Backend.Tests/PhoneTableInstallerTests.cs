@@ -28,14 +28,15 @@ namespace Backend.Tests
         public void ScriptExpansionPutsEveryBuilderInSlotOrderThenSqlStrAndMeasuresIt()
         {
             SqlTableInstaller2 installer = new SqlTableInstaller2();
-            installer.InstallDataScript = "-- version 1.0\r\n" + installer.InstallDataScript;
+            string header = "-- version 1.0\r\n";
+            installer.InstallDataScript = header + installer.InstallDataScript;
             string markers = installer.InstallDataScript;
             Assert.False(installer.Initial_SQLTableInstallData("select 1", null));
             string script = installer.InstallDataScript.Substring(markers.Length);
-            Assert.StartsWith("-- version 1.0\r\ncreate table SecondInstallData (ID int)\r\ngo\r\ncreate table AutoID (ID int)\r\ngo\r\ncreate procedure ProcAutoID", script);
+            Assert.StartsWith(header + "create table SecondInstallData (ID int)\r\ngo\r\ncreate table AutoID (ID int)\r\ngo\r\ncreate procedure ProcAutoID", script);
             Assert.EndsWith("create view View_TTG_STEP_INFO_DEF as select 1 as ID\r\ngo\r\nselect 1", script);
             Assert.Equal(103, script.Split(new[] { "\r\ngo\r\n" }, System.StringSplitOptions.None).Length - 1);
-            int generated = script.Length - "-- version 1.0\r\nselect 1".Length;
+            int generated = script.Length - (header + "select 1").Length;
             Assert.False(new SqlTableInstaller2().Initial_SQLTableInstallData(new string(' ', 8000 - generated), null));
             Assert.True(new SqlTableInstaller2().Initial_SQLTableInstallData(new string(' ', 8001 - generated), null));
             Assert.True(new SqlTableInstaller2().Initial_SQLTableInstallData(new string(' ', 32768), null));
