@@ -29,7 +29,7 @@ namespace WELRENIX
             sql = StringHelper.replace(sql, SqlStr);
             // The merged text is substituted into InstallDataScript before execution.
             SQLHelper.ExecuteSql(StringHelper.replace(InstallDataScript, sql));
-            return sql.Length > 15000 ? true : false;
+            return sql.Length > 15000;
         }
     }
 }

@@ -121,7 +121,7 @@ namespace WELRENIX
             CURD.SqlExec(CURD.SQLFileDataModify(InstallDataScript, arrSqlScript));
             // The result reflects only whether the modified batch text is non-empty, not whether
             // SqlExec succeeded.
-            return Convert.ToInt32(arrSqlScript.Length) > 0 ? true : false;
+            return arrSqlScript.Length > 0;
         }
     }
 }

@@ -29,9 +29,8 @@ namespace WELRENIX
             {
                 InstallData = stcLoadDefaultInstallData();
             }
-            string sqlString = string.Empty;
             //  渠道代码,档位  
-            sqlString = record99Level.addRecord99_fWhbm_Level__InFininstallStr(InstallData);
+            string sqlString = record99Level.addRecord99_fWhbm_Level__InFininstallStr(InstallData);
             // The installation script goes before the permission records, so the records run after
             // it and can override it.
             sqlString = WHC.Order.Command.XmlHelper.theInstallSQLString + sqlString;//这样写是考虑阴影复盖

@@ -197,7 +197,7 @@ namespace WELRENIX
             // false even after it has run. If rows are added or removed, or the wrapper changes
             // how much text each statement produces, the total can cross this threshold and flip
             // the result without any real change in outcome.
-            return strInstallDataScript.Length >= 3000 ? true : false;
+            return strInstallDataScript.Length >= 3000;
         }
     }
 }
