@@ -10,7 +10,7 @@ namespace WELRENIX
         /// <summary>
         /// Passed as install data, it stands for "use the default install data".
         /// </summary>
-        protected static readonly Initial_SQLTableInstallData stcInsatllData1 = new Initial_SQLTableInstallData();
+        protected static readonly Initial_SQLTableInstallData stcUseDefaultInstallData = new Initial_SQLTableInstallData();
 
         /// <summary>
         /// The default install data, from the settings.

@@ -12,8 +12,8 @@ namespace WELRENIX
         /// </summary>
         public override bool Initial_SQLTableInstallData()
         {
-            // No extra SQL; passing stcInsatllData1 asks for the default install data.
-            return Initial_SQLTableInstallData("", stcInsatllData1);
+            // No extra SQL; passing stcUseDefaultInstallData asks for the default install data.
+            return Initial_SQLTableInstallData("", stcUseDefaultInstallData);
         }
         /// <summary>
         /// 新加了一个SQLStr 2013-2-19执行SQL语句
@@ -23,9 +23,9 @@ namespace WELRENIX
         /// <returns>成功失败</returns>
         public bool Initial_SQLTableInstallData(string SqlStr, Initial_SQLTableInstallData InstallData)
         {
-            // stcInsatllData1 stands for "use defaults", so it is replaced before building any
-            // SQL.
-            if (InstallData == stcInsatllData1)
+            // stcUseDefaultInstallData stands for "use defaults", so it is replaced before building
+            // any SQL.
+            if (InstallData == stcUseDefaultInstallData)
             {
                 InstallData = stcLoadDefaultInstallData();
             }
