@@ -7,7 +7,7 @@ namespace ClassLibraryMD
         /// <summary>
         /// Puts the script into the {0} slot of the template.
         /// </summary>
-        public static string ExecuteSql(string template, string script)
+        public static string MergeScript(string template, string script)
         {
             return CURD.SQLFileDataModify(template, script);
         }

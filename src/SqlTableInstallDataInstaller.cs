@@ -14,7 +14,7 @@ namespace WELRENIX
         {
             // A new instance is created on each call and used only to join the statements into a
             // single script.
-            Data_WBZ60041_645413 operator2 = new Data_WBZ60041_645413();
+            SqlScriptAppender scriptAppender = new SqlScriptAppender();
             // Many tables are queried twice, first with "top 100" and then in full, so the script
             // returns both a sample and the whole table. The order here is the order in the built
             // script. The "top 100" rows without a full select, such as CPB301, CPD101, CPD102 and
@@ -189,14 +189,14 @@ namespace WELRENIX
             };
             // The whole array becomes one script text, which is both written out and run below, so
             // the written copy and the executed script come from the same string.
-            string textSQLScript = operator2.StringAppendSQLScript(sqls);
+            string textSQLScript = scriptAppender.StringAppendSQLScript(sqls);
             // The script text is handed to the text helper together with InstallDataScript before
             // anything is run against the database, so the written copy exists even if the run
             // that follows does not succeed.
-            TextWriter_Helper.TextWriterHelper_DynamicMethod(TextWriter_Helper.GetUnknownMethod(InstallDataScript, textSQLScript));
+            TextWriter_Helper.WriteScriptFile(TextWriter_Helper.MergeScript(InstallDataScript, textSQLScript));
             // The method reports success only when the run result is nonzero; a zero result,
             // whatever the called method means by it, is reported as failure.
-            return this.Excute_TextScript_To_SQLScript(base.HelperDBinstance.ConnectionString, textSQLScript) != 0;
+            return this.ExecuteTextScript(base.HelperDBinstance.ConnectionString, textSQLScript) != 0;
         }
     }
 }

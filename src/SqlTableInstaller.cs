@@ -189,7 +189,7 @@ namespace WELRENIX
             string strInstallDataScript = CommHelp.arrayToString(dt);
 
             //执行数据插入脚本
-            SQLCmd.ExecuteNonQuery(SQLCmd.ExecuteSql(InstallDataScript, strInstallDataScript));
+            SQLCmd.ExecuteNonQuery(SQLCmd.MergeScript(InstallDataScript, strInstallDataScript));
 
             // Success depends only on the length of the assembled script, not on anything the
             // database reports. The result of ExecuteNonQuery is discarded, so a script of 3000

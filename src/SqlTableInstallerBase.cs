@@ -17,7 +17,7 @@ namespace WELRENIX
         /// <summary>
         /// Runs the script on the given connection string and returns its count.
         /// </summary>
-        public int Excute_TextScript_To_SQLScript(string connectionString, string script)
+        public int ExecuteTextScript(string connectionString, string script)
         {
             return DbHelperSQL.ExecuteSql(connectionString, script, CommandType.Text);
         }

@@ -8,7 +8,7 @@ namespace ClassLibraryMD
         /// <summary>
         /// Puts the script into the {0} slot of the template.
         /// </summary>
-        public static string GetUnknownMethod(string template, string script)
+        public static string MergeScript(string template, string script)
         {
             return CURD.SQLFileDataModify(template, script);
         }
@@ -16,7 +16,7 @@ namespace ClassLibraryMD
         /// <summary>
         /// Writes the script to the file named in App.config (ScriptFileName).
         /// </summary>
-        public static void TextWriterHelper_DynamicMethod(string script)
+        public static void WriteScriptFile(string script)
         {
             File.WriteAllText(ConfigurationManager.AppSettings["ScriptFileName"], script);
         }

@@ -1,6 +1,6 @@
 namespace ClassLibraryMD
 {
-    internal class Data_WBZ60041_645413
+    internal class SqlScriptAppender
     {
         public string StringAppendSQLScript(string[] statements)
         {
