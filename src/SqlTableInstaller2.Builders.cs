@@ -7,7 +7,7 @@ namespace WELRENIX
         /// <summary>
         /// The length the text added by one install is measured against.
         /// </summary>
-        private const int sqlscriptbite = 8000;
+        private const int sqlScriptLengthLimit = 8000;
 
         /// <summary>
         /// The statement of one builder, a table, procedure or view as its name says, ended by

@@ -11,7 +11,7 @@ namespace WELRENIX
         /// <summary>
         /// Fills the odd-numbered slots of the stored install script with generated SQL, adds
         /// SqlStr, appends the result to InstallDataScript and returns whether that added text is
-        /// longer than sqlscriptbite.
+        /// longer than sqlScriptLengthLimit.
         /// </summary>
         public bool Initial_SQLTableInstallData(
             string SqlStr
@@ -150,7 +150,7 @@ namespace WELRENIX
             // growing.
             InstallDataScript = InstallDataScript + strvalue;
             // Only the text added in this call is measured, not the whole InstallDataScript.
-            return strvalue.Length > sqlscriptbite;
+            return strvalue.Length > sqlScriptLengthLimit;
         }
         #endregion
     }
